@@ -13,7 +13,7 @@ public partial class CancelarNfseEnvio {
     private tcPedidoCancelamento pedidoField;
     
     /// <remarks/>
-    [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, Namespace="http://www.abrasf.org.br/nfse.xsd")]
+    [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
     public tcPedidoCancelamento Pedido {
         get {
             return this.pedidoField;

@@ -237,7 +237,7 @@ namespace plugins
 				RpsTipo = "3";
 			string DataEmissao = DataEmissaoList != null ? DataEmissaoList[0].InnerText : "";            
 			string valor = "";
-            valor = Funcoes.FunGenericas.VerificaNumeroNfseParam(cnpj, Numero[0].InnerText);            
+            valor = VerificaNumeroNfseParam(cnpj, Numero[0].InnerText);            
 			// A date shorter than 12 characters is treated as date-only and gets midnight
 			// appended: "yyyy-MM-dd" becomes "yyyy-MM-ddT00:00:00". The same value also fills the
 			// RPS date and Competencia.
@@ -751,6 +751,7 @@ namespace plugins
 							destServico.CodigoPais = origServico.CodigoPais;
 						nfse_sigiss_ipatinga_rtc.tcEnderecoExterior ee = new nfse_sigiss_ipatinga_rtc.tcEnderecoExterior();
 						ee.CodigoPais = origServico.CodigoPais.ToString().Trim();
+						destTomador.Item = ee;
 					}
 					else
 					{
@@ -1437,7 +1438,7 @@ namespace plugins
 		private string MontaRetCancelamento(string respPrefeitura, nfsetipos.BeltaroCancelarNfseEnvio envio)
 		{
 
-			string numeroNota = Funcoes.FunGenericas.retornaNumeroNfse(envio.CancelarNfseEnvio.Pedido.InfPedidoCancelamento.IdentificacaoNfse.Numero);
+			string numeroNota = retornaNumeroNfse(envio.CancelarNfseEnvio.Pedido.InfPedidoCancelamento.IdentificacaoNfse.Numero);
 			string cnpj = envio.CancelarNfseEnvio.Pedido.InfPedidoCancelamento.IdentificacaoNfse.CpfCnpj.Item;
 			string dataAgora = DateTime.Now.ToString("yyyy-MM-ddTHH:mm:ss");
 			string valor = "";
@@ -1726,7 +1727,7 @@ namespace plugins
 				if (numero != null && numero.Count > 0)
 				{
 					string dataEmissao = dataNfse.Count > 0 ? dataNfse[0].InnerText : "";
-					return (@"<ConsultarLoteRpsResposta xmlns=""http://www.abrasf.org.br/nfse.xsd""><Situacao>4</Situacao><ListaNfse><CompNfse><Nfse><InfNfse><Numero>" + numero[0].InnerText + "</Numero>" + "<CodigoVerificacao>" + codVerificacao[0].InnerText + "</CodigoVerificacao>" + "<DataEmissao>" + dataEmissao + "</DataEmissao><DeclaracaoPrestacaoServico><InfDeclaracaoPrestacaoServico><Rps><IdentificacaoRps><Numero>" + codigo + "</Numero><Serie>" + mensagem + "</Serie><Tipo>1</Tipo></IdentificacaoRps><DataEmissao>" + dataEmissao + "</DataEmissao><Status>1</Status></Rps><Competencia>" + dataEmissao + "</Competencia></InfDeclaracaoPrestacaoServico></DeclaracaoPrestacaoServico></InfNfse></Nfse></CompNfse></ListaNfse></ConsultarLoteRpsResposta>");
+					return (@"<ConsultarLoteRpsResposta xmlns=""http://www.abrasf.org.br/nfse.xsd""><Situacao>4</Situacao><ListaNfse><CompNfse><Nfse><InfNfse><Numero>" + numero[0].InnerText + "</Numero>" + "<CodigoVerificacao>" + codVerificacao[0].InnerText + "</CodigoVerificacao>" + "<DataEmissao>" + dataEmissao + "</DataEmissao><DeclaracaoPrestacaoServico><InfDeclaracaoPrestacaoServico><Rps><IdentificacaoRps><Numero>" + identIrreg[0].ChildNodes[0].InnerText + "</Numero><Serie>" + aliquota[0].InnerText + "</Serie><Tipo>1</Tipo></IdentificacaoRps><DataEmissao>" + dataEmissao + "</DataEmissao><Status>1</Status></Rps><Competencia>" + dataEmissao + "</Competencia></InfDeclaracaoPrestacaoServico></DeclaracaoPrestacaoServico></InfNfse></Nfse></CompNfse></ListaNfse></ConsultarLoteRpsResposta>");
 				}
 				else
 				{

@@ -1,0 +1,26 @@
+using System.Xml.Serialization;
+
+namespace nfse_sigiss_ipatinga_rtc
+{
+/// <remarks/>
+[System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.8.3761.0")]
+[System.SerializableAttribute()]
+[System.Diagnostics.DebuggerStepThroughAttribute()]
+[System.ComponentModel.DesignerCategoryAttribute("code")]
+[System.Xml.Serialization.XmlRootAttribute(Namespace="http://localhost:8080/servicosNFSeV202/nfse.wsdl", IsNullable=false)]
+public partial class EnviarLoteRpsEnvio {
+    
+    private tcLoteRps loteRpsField;
+    
+    /// <remarks/>
+    [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+    public tcLoteRps LoteRps {
+        get {
+            return this.loteRpsField;
+        }
+        set {
+            this.loteRpsField = value;
+        }
+    }
+}
+}
