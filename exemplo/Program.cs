@@ -36,7 +36,10 @@ namespace exemplo
 			if (retorno is string)
 				Console.WriteLine(retorno);
 			else if (retorno != null)
+			{
 				new XmlSerializer(retorno.GetType()).Serialize(Console.Out, retorno);
+				Console.WriteLine();
+			}
 			for (int i = 0; i < parametros.Length; i++)
 			{
 				if (parametros[i].ParameterType.IsByRef)

@@ -69,6 +69,11 @@ namespace prefeitura
 			string corpo;
 			using (StreamReader leitor = new StreamReader(contexto.Request.InputStream, Encoding.UTF8))
 				corpo = leitor.ReadToEnd();
+			if (operacao != "ConsultarLoteRps" && operacao != "ConsultarNfsePorRps" && operacao != "ConsultarNfseFaixa")
+			{
+				Envia(contexto, 500, Falha("Operação desconhecida: " + operacao));
+				return;
+			}
 			string resposta;
 			try
 			{
@@ -92,7 +97,7 @@ namespace prefeitura
 						? Resposta("ConsultarNfseRpsResposta", CompNfse(achada))
 						: Resposta("ConsultarNfseRpsResposta", Mensagem("E92", "RPS não encontrado na base de dados.", "Confira o número e a série do RPS."));
 				}
-				else if (operacao == "ConsultarNfseFaixa")
+				else
 				{
 					long inicial = long.Parse(Texto(pedido, "NumeroNfseInicial"));
 					long final = long.Parse(Texto(pedido, "NumeroNfseFinal") ?? Texto(pedido, "NumeroNfseInicial"));
@@ -101,15 +106,10 @@ namespace prefeitura
 						? Resposta("ConsultarNfseFaixaResposta", new XElement(N("ListaNfse"), achadas.Select(CompNfse)))
 						: Resposta("ConsultarNfseFaixaResposta", Mensagem("E90", "Nenhuma NFS-e encontrada na faixa informada.", "Confira a faixa de números informada."));
 				}
-				else
-				{
-					Envia(contexto, 500, new XElement(XName.Get("Fault", SOAP), new XElement("faultcode", "soap:Client"), new XElement("faultstring", "Operação desconhecida: " + operacao)));
-					return;
-				}
 			}
 			catch (Exception ex)
 			{
-				Envia(contexto, 500, new XElement(XName.Get("Fault", SOAP), new XElement("faultcode", "soap:Client"), new XElement("faultstring", "Pedido inválido: " + ex.Message)));
+				Envia(contexto, 500, Falha("Pedido inválido: " + ex.Message));
 				return;
 			}
 			// The reply travels as text, so the XML writer escapes it inside outputXML.
@@ -125,6 +125,11 @@ namespace prefeitura
 			contexto.Response.ContentLength64 = bytes.Length;
 			contexto.Response.OutputStream.Write(bytes, 0, bytes.Length);
 			contexto.Response.Close();
+		}
+
+		static XElement Falha(string motivo)
+		{
+			return new XElement(XName.Get("Fault", SOAP), new XElement("faultcode", "soap:Client"), new XElement("faultstring", motivo));
 		}
 
 		static string Texto(XmlDocument pedido, string elemento)
