@@ -85,22 +85,25 @@ namespace prefeitura
 				List<XElement> doPrestador = notas.Where(n => (string)n.Attribute("Cnpj") == prestador).ToList();
 				if (operacao == "ConsultarLoteRps")
 				{
-					List<XElement> achadas = doPrestador.Where(n => (string)n.Attribute("Protocolo") == Texto(pedido, "Protocolo")).ToList();
+					string protocolo = Texto(pedido, "Protocolo");
+					List<XElement> achadas = doPrestador.Where(n => (string)n.Attribute("Protocolo") == protocolo).ToList();
 					resposta = achadas.Count > 0
 						? Resposta("ConsultarLoteRpsResposta", new XElement(N("Situacao"), 4), new XElement(N("ListaNfse"), achadas.Select(CompNfse)))
 						: Resposta("ConsultarLoteRpsResposta", new XElement(N("Situacao"), 1), Mensagem("E86", "Número do protocolo de recebimento do lote inexistente na base de dados.", "Confira o protocolo informado."));
 				}
 				else if (operacao == "ConsultarNfsePorRps")
 				{
-					XElement achada = doPrestador.FirstOrDefault(n => (string)n.Attribute("RpsNumero") == Texto(pedido, "Numero") && (string)n.Attribute("RpsSerie") == Texto(pedido, "Serie"));
+					string numero = Texto(pedido, "Numero"), serie = Texto(pedido, "Serie");
+					XElement achada = doPrestador.FirstOrDefault(n => (string)n.Attribute("RpsNumero") == numero && (string)n.Attribute("RpsSerie") == serie);
 					resposta = achada != null
 						? Resposta("ConsultarNfseRpsResposta", CompNfse(achada))
 						: Resposta("ConsultarNfseRpsResposta", Mensagem("E92", "RPS não encontrado na base de dados.", "Confira o número e a série do RPS."));
 				}
 				else
 				{
-					long inicial = long.Parse(Texto(pedido, "NumeroNfseInicial"));
-					long final = long.Parse(Texto(pedido, "NumeroNfseFinal") ?? Texto(pedido, "NumeroNfseInicial"));
+					string textoInicial = Texto(pedido, "NumeroNfseInicial");
+					long inicial = long.Parse(textoInicial);
+					long final = long.Parse(Texto(pedido, "NumeroNfseFinal") ?? textoInicial);
 					List<XElement> achadas = doPrestador.Where(n => (long)n.Attribute("Numero") >= inicial && (long)n.Attribute("Numero") <= final).ToList();
 					resposta = achadas.Count > 0
 						? Resposta("ConsultarNfseFaixaResposta", new XElement(N("ListaNfse"), achadas.Select(CompNfse)))
