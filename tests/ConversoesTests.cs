@@ -123,6 +123,15 @@ public class ConversoesTests
 		Assert.Equal("9.00", Primeiro(xml, "vCBS"));
 		Assert.Equal("0.10", Primeiro(xml, "pIBSUF"));
 		Assert.Equal("0.20", Primeiro(xml, "pRedAliqCBS"));
+
+		nfsetipos.BeltaroEnviarLoteRpsEnvio dois = Lote(1, Endereco("mg"), contato, ibscbs);
+		nfsetipos.tcLoteRps loteRps = dois.EnviarLoteRpsEnvio.LoteRps;
+		loteRps.QuantidadeRps = 2;
+		loteRps.ListaRps = new[] { loteRps.ListaRps[0], loteRps.ListaRps[0] };
+		dois.ComplementoServicos = new[] { dois.ComplementoServicos[0], new nfsetipos.ComplementoServicos { Servico = new nfsetipos.ComplementoServico { IBSCBS = new nfsetipos.tcComplementoIBSCBS {
+			gIBSCBS = new nfsetipos.tcGIBSCBS { vBC = 500m, gIBSUF = new nfsetipos.tcGIBSUF { pIBSUF = 0.2m } } } } } };
+		XDocument lista = XDocument.Parse(Serializa(plugin.ConverteEnviarLoteRpsEnvio(dois)));
+		Assert.Equal(new[] { "0.10", "0.20" }, lista.Descendants().Where(e => e.Name.LocalName == "pIBSUF").Select(e => e.Value));
 	}
 
 	[Fact]
@@ -138,6 +147,11 @@ public class ConversoesTests
 		Assert.Equal("buyer@example.com", Primeiro(xml, "Email"));
 		Assert.Null(Primeiro(xml, "MunicipioIncidencia"));
 		Assert.Null(Primeiro(xml, "IBSCBS"));
+
+		nfsetipos.BeltaroEnviarLoteRpsEnvio semPais = Lote(4, Endereco("EX"), soEmail, null);
+		semPais.EnviarLoteRpsEnvio.LoteRps.ListaRps[0].InfDeclaracaoPrestacaoServico.Servico.CodigoPais = null;
+		XDocument comPaisDoComplemento = XDocument.Parse(Serializa(plugin.ConverteEnviarLoteRpsEnvio(semPais)));
+		Assert.Equal("249", comPaisDoComplemento.Descendants().Single(e => e.Name.LocalName == "EnderecoExterior").Value);
 	}
 
 	[Fact]
@@ -194,6 +208,9 @@ public class ConversoesTests
 			+ "<MensagemRetorno><Codigo>E10</Codigo><Mensagem>Lote recusado</Mensagem></MensagemRetorno></ListaMensagemRetorno>"));
 		Assert.Contains("<Situacao>3</Situacao><ListaMensagemRetorno><MensagemRetorno><Codigo>E86</Codigo><Mensagem>Protocolo inexistente</Mensagem></MensagemRetorno>"
 			+ "<MensagemRetorno><Codigo>E10</Codigo><Mensagem>Lote recusado</Mensagem></MensagemRetorno></ListaMensagemRetorno>", mensagens);
+
+		string semNumeroNemCodigo = plugin.ConverteConsultarLoteRpsResposta(RespostaLote("<Situacao>2</Situacao>"));
+		Assert.Contains("<Situacao>1</Situacao><ListaMensagemRetorno><MensagemRetorno><Codigo>E999</Codigo>", semNumeroNemCodigo);
 
 		string falha = plugin.ConverteConsultarLoteRpsResposta("resposta sem XML");
 		Assert.Contains("<Situacao>1</Situacao><ListaMensagemRetorno><MensagemRetorno><Codigo>E99</Codigo>", falha);

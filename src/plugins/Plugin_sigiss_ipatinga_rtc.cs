@@ -525,7 +525,7 @@ namespace plugins
 		/// <summary>
 		/// Builds the city batch from the integrator batch. QuantidadeRps drives the loop, so it
 		/// must not exceed the length of ListaRps. ComplementoServicos is read by the same index i
-		/// for ExigibilidadeISS 4.
+		/// for the IBS/CBS rates and for ExigibilidadeISS 4.
 		/// </summary>
 		public nfse_sigiss_ipatinga_rtc.EnviarLoteRpsEnvio ConverteEnviarLoteRpsEnvio(nfsetipos.BeltaroEnviarLoteRpsEnvio orig)
 		{
@@ -625,13 +625,12 @@ namespace plugins
                     }
 
 
-                    // The complement is the first entry in the whole batch that carries IBSCBS
-                    // data, not the one for RPS i, so every RPS gets the same rate values.
-                    // ComplementoServicos must be non-null here, or FirstOrDefault throws
-                    // ArgumentNullException.
-                    var complemento = orig.ComplementoServicos.FirstOrDefault(c => c.Servico != null && c.Servico.IBSCBS != null && c.Servico.IBSCBS.gIBSCBS != null);
+                    // The complement is the one for RPS i, read by the same index as for
+                    // ExigibilidadeISS 4. ComplementoServicos must be non-null here, or
+                    // ElementAtOrDefault throws ArgumentNullException.
+                    var complemento = orig.ComplementoServicos.ElementAtOrDefault(i);
 
-                    if (complemento != null)
+                    if (complemento != null && complemento.Servico != null && complemento.Servico.IBSCBS != null && complemento.Servico.IBSCBS.gIBSCBS != null)
                     {
                         destIDPS.IBSCBS.valores = new IBSCBSValoresType();
                         destIDPS.IBSCBS.valores.vBC = FormataDecimal(complemento.Servico.IBSCBS.gIBSCBS.vBC);
@@ -750,7 +749,7 @@ namespace plugins
 						if (origServico.CodigoPais != null)
 							destServico.CodigoPais = origServico.CodigoPais;
 						nfse_sigiss_ipatinga_rtc.tcEnderecoExterior ee = new nfse_sigiss_ipatinga_rtc.tcEnderecoExterior();
-						ee.CodigoPais = origServico.CodigoPais.ToString().Trim();
+						ee.CodigoPais = destServico.CodigoPais != null ? destServico.CodigoPais.Trim() : null;
 						destTomador.Item = ee;
 					}
 					else
@@ -1714,7 +1713,7 @@ namespace plugins
 				aliquota = doc.GetElementsByTagName("Serie", "*");
 				codVerificacao = doc.GetElementsByTagName("CodigoVerificacao", "*");
 				resp = "";
-				string status = "";
+				string status = "1";
 				identIrreg = doc.GetElementsByTagName("IdentificacaoRps", "*");
 				if (codigo == "")
 				{
