@@ -41,8 +41,8 @@ namespace plugins
 		public static string VersaoFormatada()
 		{
 			var arquivo = System.Reflection.Assembly.GetExecutingAssembly().Location;
-			var lineChanges = File.GetLastWriteTime(arquivo);
-			return string.Format("v{0} {1}", VERSAONOVA, lineChanges.ToString("dd/MM/yyyy"));
+			var dataArquivo = File.GetLastWriteTime(arquivo);
+			return string.Format("v{0} {1}", VERSAONOVA, dataArquivo.ToString("dd/MM/yyyy"));
 		}
 
 		/// <summary>
@@ -110,10 +110,10 @@ namespace plugins
                 XmlNodeList mensagemRetornoLote = doc.GetElementsByTagName("MensagemRetorno", "*");
                 codigoRetorno = RetornaTagErro(mensagemRetornoLote, "Codigo");
 
-				XmlNodeList dataNfse = doc.GetElementsByTagName("Nfse", "*");
+				XmlNodeList listaNfse = doc.GetElementsByTagName("Nfse", "*");
 				// Success needs both an Nfse element and no error code. An Nfse reply that also
 				// carries a coded MensagemRetorno is reported as Situacao 3.
-				if (dataNfse != null && dataNfse.Count > 0 && string.IsNullOrEmpty(codigoRetorno))
+				if (listaNfse != null && listaNfse.Count > 0 && string.IsNullOrEmpty(codigoRetorno))
 				{
 					numeroNota = RetornaNumeroRps(respostaWS);
 					nodeList = doc.GetElementsByTagName("Numero", "*");
@@ -195,12 +195,12 @@ namespace plugins
 			string Num = "";
 			XmlDocument docNota = new XmlDocument();
 			docNota.LoadXml(respPrefeitura);
-			XmlNodeList IdentNFSe = docNota.GetElementsByTagName("IdentificacaoRps");
+			XmlNodeList IdentRps = docNota.GetElementsByTagName("IdentificacaoRps");
 			try
 			{
-				if (IdentNFSe != null)
+				if (IdentRps != null)
 				{
-					Num = (IdentNFSe[0].ChildNodes[0].InnerText);
+					Num = (IdentRps[0].ChildNodes[0].InnerText);
 				}
 			}
 			catch (Exception ex)
@@ -223,13 +223,13 @@ namespace plugins
 			docNota.LoadXml(respPrefeitura);
 			XmlNodeList Numero = docNota.GetElementsByTagName("Numero", "*");
 			XmlNodeList CodigoVerificacao = docNota.GetElementsByTagName("CodigoVerificacao", "*");
-			XmlNodeList IdentNFSe = docNota.GetElementsByTagName("IdentificacaoRps");
+			XmlNodeList IdentRps = docNota.GetElementsByTagName("IdentificacaoRps");
 			XmlNodeList DeclaracaoPrestNFSe = docNota.GetElementsByTagName("DeclaracaoPrestacaoServico");
 			XmlNodeList DataEmissaoList = docNota.GetElementsByTagName("DataEmissao");
 			XmlNodeList OptanteSimplesNacional = docNota.GetElementsByTagName("OptanteSimplesNacional", "*");
-			string RpsNumero = (IdentNFSe[0].ChildNodes[0].InnerText);
-			string RpsSerie = (IdentNFSe[0].ChildNodes[1].InnerText);
-			string RpsTipo = (IdentNFSe[0].ChildNodes[2].InnerText);
+			string RpsNumero = (IdentRps[0].ChildNodes[0].InnerText);
+			string RpsSerie = (IdentRps[0].ChildNodes[1].InnerText);
+			string RpsTipo = (IdentRps[0].ChildNodes[2].InnerText);
 			RpsTipo = "1";
 			if (RpsTipo == "-4")
 				RpsTipo = "2";
@@ -769,20 +769,20 @@ namespace plugins
 				}
 				// Contato must be non-null here. Telephone and email each take one slot, telephone
 				// first, so both present gives arrays of length 2.
-				int qtdEmail = 0;
+				int qtdContato = 0;
 				if (origTomador.Contato.Telefone == null && origTomador.Contato.Email == null)
-					qtdEmail = 0;
+					qtdContato = 0;
 				else if (origTomador.Contato.Telefone != null && origTomador.Contato.Email != null)
-					qtdEmail = 2;
+					qtdContato = 2;
 				else
-					qtdEmail = 1;
-				if (qtdEmail != 0)
+					qtdContato = 1;
+				if (qtdContato != 0)
 				{
 					destTomador.Contato = new tcContato();
 					// Items and ItemsElementName are parallel arrays of equal length. The name at
 					// index k tells the serializer which choice element Items[k] becomes.
-					destTomador.Contato.Items = new string[qtdEmail];
-					destTomador.Contato.ItemsElementName = new ItemsChoiceType[qtdEmail];
+					destTomador.Contato.Items = new string[qtdContato];
+					destTomador.Contato.ItemsElementName = new ItemsChoiceType[qtdContato];
 					if (!string.IsNullOrEmpty(origTomador.Contato.Telefone))
 					{
 						destTomador.Contato.ItemsElementName[0] = ItemsChoiceType.Telefone;
@@ -790,7 +790,7 @@ namespace plugins
 					}
 					if (!string.IsNullOrEmpty(origTomador.Contato.Email))
 					{
-						if (qtdEmail == 1)
+						if (qtdContato == 1)
 						{
 							destTomador.Contato.ItemsElementName[0] = ItemsChoiceType.Email;
 							destTomador.Contato.Items[0] = origTomador.Contato.Email;
@@ -1455,12 +1455,12 @@ namespace plugins
 		{
 			XmlDocument docNota = new XmlDocument();
 			docNota.LoadXml(resposta);
-			XmlNodeList listaMxResult = docNota.GetElementsByTagName("Resultado", "*");
-			if (listaMxResult == null || listaMxResult.Count == 0)
-				listaMxResult = docNota.GetElementsByTagName("MensagemRetorno", "*");
+			XmlNodeList listaMensagens = docNota.GetElementsByTagName("Resultado", "*");
+			if (listaMensagens == null || listaMensagens.Count == 0)
+				listaMensagens = docNota.GetElementsByTagName("MensagemRetorno", "*");
 			string retTags = "";
 			string cod, msg, cor;
-			foreach (XmlNode node in listaMxResult)
+			foreach (XmlNode node in listaMensagens)
 			{
 				cod = node.ChildNodes.Item(0) != null ? node.ChildNodes.Item(0).InnerText : "";
 				msg = node.ChildNodes.Item(1) != null ? node.ChildNodes.Item(1).InnerText : "";
@@ -1702,19 +1702,19 @@ namespace plugins
 				}
 				XmlNodeList numero = null;
 				XmlNodeList dataNfse = null;
-				XmlNodeList aliquota = null;
+				XmlNodeList serie = null;
 				XmlNodeList codVerificacao = null;
-				XmlNodeList identIrreg = null;
+				XmlNodeList identificacaoRps = null;
 				string codigo = "";
 				string mensagem = "";
 				doc.LoadXml(resp);
 				dataNfse = doc.GetElementsByTagName("DataEmissao", "*");
 				numero = doc.GetElementsByTagName("Numero", "*");
-				aliquota = doc.GetElementsByTagName("Serie", "*");
+				serie = doc.GetElementsByTagName("Serie", "*");
 				codVerificacao = doc.GetElementsByTagName("CodigoVerificacao", "*");
 				resp = "";
 				string status = "1";
-				identIrreg = doc.GetElementsByTagName("IdentificacaoRps", "*");
+				identificacaoRps = doc.GetElementsByTagName("IdentificacaoRps", "*");
 				if (codigo == "")
 				{
 					codigo = "0";
@@ -1726,7 +1726,7 @@ namespace plugins
 				if (numero != null && numero.Count > 0)
 				{
 					string dataEmissao = dataNfse.Count > 0 ? dataNfse[0].InnerText : "";
-					return (@"<ConsultarLoteRpsResposta xmlns=""http://www.abrasf.org.br/nfse.xsd""><Situacao>4</Situacao><ListaNfse><CompNfse><Nfse><InfNfse><Numero>" + numero[0].InnerText + "</Numero>" + "<CodigoVerificacao>" + codVerificacao[0].InnerText + "</CodigoVerificacao>" + "<DataEmissao>" + dataEmissao + "</DataEmissao><DeclaracaoPrestacaoServico><InfDeclaracaoPrestacaoServico><Rps><IdentificacaoRps><Numero>" + identIrreg[0].ChildNodes[0].InnerText + "</Numero><Serie>" + aliquota[0].InnerText + "</Serie><Tipo>1</Tipo></IdentificacaoRps><DataEmissao>" + dataEmissao + "</DataEmissao><Status>1</Status></Rps><Competencia>" + dataEmissao + "</Competencia></InfDeclaracaoPrestacaoServico></DeclaracaoPrestacaoServico></InfNfse></Nfse></CompNfse></ListaNfse></ConsultarLoteRpsResposta>");
+					return (@"<ConsultarLoteRpsResposta xmlns=""http://www.abrasf.org.br/nfse.xsd""><Situacao>4</Situacao><ListaNfse><CompNfse><Nfse><InfNfse><Numero>" + numero[0].InnerText + "</Numero>" + "<CodigoVerificacao>" + codVerificacao[0].InnerText + "</CodigoVerificacao>" + "<DataEmissao>" + dataEmissao + "</DataEmissao><DeclaracaoPrestacaoServico><InfDeclaracaoPrestacaoServico><Rps><IdentificacaoRps><Numero>" + identificacaoRps[0].ChildNodes[0].InnerText + "</Numero><Serie>" + serie[0].InnerText + "</Serie><Tipo>1</Tipo></IdentificacaoRps><DataEmissao>" + dataEmissao + "</DataEmissao><Status>1</Status></Rps><Competencia>" + dataEmissao + "</Competencia></InfDeclaracaoPrestacaoServico></DeclaracaoPrestacaoServico></InfNfse></Nfse></CompNfse></ListaNfse></ConsultarLoteRpsResposta>");
 				}
 				else
 				{
