@@ -1574,7 +1574,6 @@ namespace plugins
 
             // Create the web request
             HttpWebRequest request = WebRequest.Create(url) as HttpWebRequest;
-            string Namespace = url;
 
             // The client certificate is attached only for https URLs; over plain http none is
             // sent.
@@ -1591,20 +1590,18 @@ namespace plugins
             string action = "nfs#" + operacao;
             request.Headers.Add("SOAPAction", "\"" + action + "\"");
                        
-            string soapString = "";
-            string soapStringLog;
+            string soapString;
             string sTimeout;
             int iTimeout;
             int antigoTimeout;
 
-            soapString = "<soapenv:Envelope xmlns:soapenv=\"http://schemas.xmlsoap.org/soap/envelope/\" xmlns:ws=\"" + Namespace + "\"><soapenv:Header/><soapenv:Body><ws:" + operacao + "><xml><![CDATA[" + xml + "]]></xml></ws:" + operacao + "></soapenv:Body></soapenv:Envelope>";
             // This is the envelope written to the request stream. The operation element is the
             // operation name plus "Request", and the fixed header and the request XML are each
             // wrapped in CDATA so the service receives them as text.
-            soapStringLog = "<soapenv:Envelope xmlns:soapenv=\"http://schemas.xmlsoap.org/soap/envelope/\" xmlns:nfs=\"https://abrasfipatinga.meumunicipio.online/ws/nfs\"><soapenv:Header/><soapenv:Body><nfs:" + operacao + "Request><nfseCabecMsg><![CDATA[" + CABECALHO + "]]></nfseCabecMsg><nfseDadosMsg><![CDATA[" + xml + "]]></nfseDadosMsg></nfs:" + operacao + "Request></soapenv:Body></soapenv:Envelope>";
+            soapString = "<soapenv:Envelope xmlns:soapenv=\"http://schemas.xmlsoap.org/soap/envelope/\" xmlns:nfs=\"https://abrasfipatinga.meumunicipio.online/ws/nfs\"><soapenv:Header/><soapenv:Body><nfs:" + operacao + "Request><nfseCabecMsg><![CDATA[" + CABECALHO + "]]></nfseCabecMsg><nfseDadosMsg><![CDATA[" + xml + "]]></nfseDadosMsg></nfs:" + operacao + "Request></soapenv:Body></soapenv:Envelope>";
 
             Log.WriteLine("URL DO SOAP: " + url);
-            Log.WriteLine("soap: \n" + soapStringLog);
+            Log.WriteLine("soap: \n" + soapString);
 
             // The timeout setting is looked up by the provider's CNPJ and trimmed before parsing.
             sTimeout = Funcoes.FunGenericas.BuscaComplementosConfigurador(cnpj, "Timeout").Trim();
@@ -1624,7 +1621,7 @@ namespace plugins
             // ContentLength must be the UTF-8 byte count, not the character count. "ação" is 4
             // characters but 6 bytes, and a mismatch would cut the body short or leave the server
             // waiting.
-            Byte[] bytes = encoding.GetBytes(soapStringLog);
+            Byte[] bytes = encoding.GetBytes(soapString);
 
             request.ContentLength = bytes.Length;
             System.IO.Stream stream = request.GetRequestStream();
