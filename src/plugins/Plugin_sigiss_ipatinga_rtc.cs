@@ -97,7 +97,6 @@ namespace plugins
 				// When the reply was not escaped, the whole SOAP envelope is loaded. The "*"
 				// namespace wildcard in the lookups below still finds the elements inside it.
 				XmlDocument doc = new XmlDocument();
-				XmlNodeList nodeList = null;
 				doc.LoadXml(respostaWS);
                 
 				string numeroNota = "";
@@ -116,7 +115,6 @@ namespace plugins
 				if (listaNfse != null && listaNfse.Count > 0 && string.IsNullOrEmpty(codigoRetorno))
 				{
 					numeroNota = RetornaNumeroRps(respostaWS);
-					nodeList = doc.GetElementsByTagName("Numero", "*");
 					string complemento = MontaCompNfse(respostaWS, envio.ConsultarLoteRpsEnvio.Prestador.CpfCnpj.Item);
 					// Se a consulta retornou nota, retorna situação 4 (concluído) com NFSe
 					resposta = @"<?xml version=""1.0"" encoding=""UTF-8""?><ConsultarLoteRpsResposta xmlns=""http://www.abrasf.org.br/nfse.xsd""><Situacao>4</Situacao><ListaNfse>" + complemento + @"</ListaNfse></ConsultarLoteRpsResposta>";
@@ -224,7 +222,6 @@ namespace plugins
 			XmlNodeList Numero = docNota.GetElementsByTagName("Numero", "*");
 			XmlNodeList CodigoVerificacao = docNota.GetElementsByTagName("CodigoVerificacao", "*");
 			XmlNodeList IdentRps = docNota.GetElementsByTagName("IdentificacaoRps");
-			XmlNodeList DeclaracaoPrestNFSe = docNota.GetElementsByTagName("DeclaracaoPrestacaoServico");
 			XmlNodeList DataEmissaoList = docNota.GetElementsByTagName("DataEmissao");
 			XmlNodeList OptanteSimplesNacional = docNota.GetElementsByTagName("OptanteSimplesNacional", "*");
 			string RpsNumero = (IdentRps[0].ChildNodes[0].InnerText);
@@ -396,7 +393,6 @@ namespace plugins
 				}
 				XmlNodeList numero = null;
 				XmlNodeList dataNfse = null;
-				XmlNodeList nodevalor = null;
 				XmlNodeList codigoVerificacao = null;
 				XmlNodeList OptanteSimplesNacional = null;
 				XmlNodeList identificacaoRps = null;
@@ -404,7 +400,6 @@ namespace plugins
 				string RpsNumero = "";
 				doc.LoadXml(respostaWS);
 				dataNfse = doc.GetElementsByTagName("DataEmissao", "*");
-				nodevalor = doc.GetElementsByTagName("DataEmissao", "*");
 				numero = doc.GetElementsByTagName("Numero", "*");
 				serie = doc.GetElementsByTagName("Serie", "*");
 				codigoVerificacao = doc.GetElementsByTagName("CodigoVerificacao", "*");
@@ -435,7 +430,6 @@ namespace plugins
 					}
 					XmlNodeList codigo = doc.GetElementsByTagName("Codigo", "*");
 					XmlNodeList mensagem = doc.GetElementsByTagName("Mensagem", "*");
-					XmlNodeList correcao = doc.GetElementsByTagName("correcao", "*");
 					// Codigo and Mensagem lists are paired by index. More Codigo than Mensagem
 					// elements leaves mensagem[i] null, and the exception ends in the catch below.
 					// When there is no MensagemRetorno, the E999 text comes first and any loose
@@ -1702,8 +1696,6 @@ namespace plugins
 				XmlNodeList serie = null;
 				XmlNodeList codVerificacao = null;
 				XmlNodeList identificacaoRps = null;
-				string codigo = "";
-				string mensagem = "";
 				doc.LoadXml(resp);
 				dataNfse = doc.GetElementsByTagName("DataEmissao", "*");
 				numero = doc.GetElementsByTagName("Numero", "*");
@@ -1712,14 +1704,6 @@ namespace plugins
 				resp = "";
 				string status = "1";
 				identificacaoRps = doc.GetElementsByTagName("IdentificacaoRps", "*");
-				if (codigo == "")
-				{
-					codigo = "0";
-				}
-				if (mensagem == "")
-				{
-					mensagem = ".";
-				}
 				if (numero != null && numero.Count > 0)
 				{
 					string dataEmissao = dataNfse.Count > 0 ? dataNfse[0].InnerText : "";
@@ -1736,7 +1720,6 @@ namespace plugins
 						}
 						XmlNodeList codigos = doc.GetElementsByTagName("Codigo", "*");
 						XmlNodeList mensagens = doc.GetElementsByTagName("Mensagem", "*");
-						XmlNodeList correcao = doc.GetElementsByTagName("Correcao", "*");
 						// Codigo and Mensagem are paired by index and Correcao is left out.
 						// Situacao 3 is set only when at least one Codigo exists.
 						for (int i = 0; i < codigos.Count; i++)
